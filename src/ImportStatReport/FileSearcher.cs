@@ -7,7 +7,9 @@ namespace ImportStatReport
     {
         public static string[] FindFiles(string searchPattern)
         {
-            var directory = Path.GetDirectoryName(searchPattern) ?? ".";
+            // A mask with no folder gives an empty directory name and searches the current folder.
+            var directory = Path.GetDirectoryName(searchPattern);
+            if (string.IsNullOrEmpty(directory)) directory = ".";
             var pattern = Path.GetFileName(searchPattern);
             // A mask that ends in a directory separator has no file name and is rejected rather
             // than listing the whole directory.
