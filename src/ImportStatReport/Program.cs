@@ -20,6 +20,10 @@ namespace ImportStatReport
                 // Main is synchronous, so the async entry is blocked on; its result becomes the
                 // process exit code.
                 statusCode = Entry(options).GetAwaiter().GetResult();
+            }).WithNotParsed(errors =>
+            {
+                // Missing or invalid options are an error; a help or version request is not.
+                if (!errors.IsHelp() && !errors.IsVersion()) statusCode = -1;
             });
             return statusCode;
         }
