@@ -1,6 +1,6 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
-using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
 using CommandLine;
@@ -75,7 +75,7 @@ namespace ImportStatReport
             return 0;
         }
 
-        private static Task ImportFile(RallatroServerSaver saver, System.Collections.Generic.List<BoundMeasurePoint> measurePoints, string file, bool overwriteExisting)
+        private static Task ImportFile(RallatroServerSaver saver, List<BoundMeasurePoint> measurePoints, string file, bool overwriteExisting)
         {
             var parser = new StatReportParser.Parser();
             // Parsing is synchronous, so a malformed file throws before anything is uploaded.
