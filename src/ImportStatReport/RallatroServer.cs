@@ -21,7 +21,7 @@ namespace ImportStatReport
                 throw new InvalidOperationException("Необходимо указать логин/пароль или токен для доступа к серверу.");
             }
 
-            // создаём webClient
+            // создаём httpClient
             var httpClient = new HttpClient
             {
                 BaseAddress = new Uri(serverAddress)
